@@ -398,7 +398,7 @@ namespace N_Vision
                 labelHeadTextColor.BackColor = headerFontColor;
                 labelSubTextColor.BackColor = subFontColor;
                 labelBodyTextColor.BackColor = bodyFontColor;
-                displayImage = Image.FromFile(Application.StartupPath + "\\N_Vis.nvi");
+                displayImage = Image.FromFile(Path.Combine(Application.StartupPath, "N_Vis.nvi"));
                 // Stays disabled until a user image is loaded, because duplication only applies to
                 // a loaded picture.
                 checkBoxDuplicateImage.Enabled = false;
@@ -440,8 +440,8 @@ namespace N_Vision
         }
 
         /// <summary>
-        /// Lists each subfolder of the Modules folder by name, keeping only the text after the last
-        /// backslash, and then selects the first one. If there are no subfolders, selecting index 0
+        /// Lists each subfolder of the Modules folder by name, keeping only the folder name itself,
+        /// and then selects the first one. If there are no subfolders, selecting index 0
         /// throws and the message box appears, which leaves curModuleLocation unset.
         /// </summary>
         private void readModules()
@@ -451,7 +451,7 @@ namespace N_Vision
                 string[] ModuleFolders = Directory.GetDirectories(Application.StartupPath + "\\Modules\\");
                 foreach (string dir in ModuleFolders)
                 {
-                    comboBoxModules.Items.Add(dir.Substring(dir.LastIndexOf('\\') + 1));
+                    comboBoxModules.Items.Add(Path.GetFileName(dir));
                 }
                 // Setting the index fires comboBoxModules_SelectedIndexChanged, which builds
                 // curModuleLocation from the name.
