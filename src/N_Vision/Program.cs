@@ -57,7 +57,7 @@ namespace N_Vision
 
                     XmlDocument doc = new XmlDocument();
                     doc.XmlResolver = null;
-                    doc.Load(@"http://www.vendor.example/updates/nvision/Version.xml");
+                    doc.Load(Properties.Settings.Default.UpdateUrl);
                     XmlElement root = doc.DocumentElement;
                     XmlNodeList nodes = root.SelectNodes("/assembly");
                     foreach (XmlNode node in nodes)
