@@ -38,6 +38,18 @@ namespace N_Vision.Tests
                     Assert.Equal(new[] { "N-Vision License Error:|Invalid license" }, ui.Seen);
                     Assert.Equal("N-Vision - TRIAL MODE", ui.Main.Text);
                     Assert.False(ui.Get<bool>("LicensedBool"));
+
+                    // the licence window shows the existing licence read-only
+                    string[] shown = null;
+                    ui.Then(f =>
+                    {
+                        TextBox user = (TextBox)Ui.Field(f.GetType(), "textBoxUser").GetValue(f);
+                        Button validate = (Button)Ui.Field(f.GetType(), "buttonValidate").GetValue(f);
+                        shown = new[] { user.Text, user.Enabled.ToString(), validate.Visible.ToString() };
+                        Ui.Click(f, "Close");
+                    });
+                    ui.Get<ToolStripMenuItem>("licenseKeyToolStripMenuItem").PerformClick();
+                    Assert.Equal(new[] { "Some User", "False", "False" }, shown);
                 }
             }
             finally

@@ -16,7 +16,8 @@ namespace N_Vision.Tests
         public readonly List<string> Seen = new List<string>();
         readonly Queue<Action<Form>> answers = new Queue<Action<Form>>();
         readonly Timer timer = new Timer();
-        Form answering;
+        readonly HashSet<Form> answered = new HashSet<Form>();
+        readonly HashSet<Form> shown = new HashSet<Form>();
 
         public Ui()
         {
@@ -44,14 +45,31 @@ namespace N_Vision.Tests
         {
             foreach (Form f in Application.OpenForms)
             {
-                if (f == Main || f == answering || !f.Visible || f.Owner == null && f.GetType().Name == "FrmLicense") continue;
-                answering = f;
+                if (f == Main || answered.Contains(f) || !f.Visible) continue;
+                // answered a tick after it shows, once Mono has filled in the dialog
+                if (shown.Add(f)) continue;
+                answered.Add(f);
                 FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 Seen.Add(f.Text + "|" + (text == null ? "" : text.GetValue(f)));
                 Action<Form> answer = answers.Count > 0 ? answers.Dequeue() : (Action<Form>)(d => Click(d, "OK"));
-                f.BeginInvoke(answer, f);
+                f.BeginInvoke((Action)delegate
+                {
+                    // a dialog the test did not expect is closed, so that the test fails instead of hanging
+                    try { answer(f); }
+                    catch (InvalidOperationException) { f.DialogResult = DialogResult.Cancel; }
+                });
                 return;
             }
+        }
+
+        /// <summary>Answers Mono's file dialog with a file name.</summary>
+        public static Action<Form> OpenFile(string path, string button = "Open")
+        {
+            return f =>
+            {
+                foreach (Control c in All(f)) if (c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown) c.Text = path;
+                Click(f, button);
+            };
         }
 
         public static void Click(Control parent, string text)
@@ -123,9 +141,9 @@ namespace N_Vision.Tests
 
         public void Dispose()
         {
+            if (!Main.IsDisposed) Main.Dispose();
             timer.Stop();
             timer.Dispose();
-            if (!Main.IsDisposed) Main.Dispose();
         }
     }
 }
