@@ -18,7 +18,7 @@ namespace N_Vision
     {
         private static readonly byte[] key = Encoding.ASCII.GetBytes("N-Vision.Module.Layer.Key.2009.!");
         private static readonly byte[] iv = Encoding.ASCII.GetBytes("N-Vision.IV.0001");
-        private static readonly Dictionary<string, IntPtr> fontMemory = new Dictionary<string, IntPtr>();
+        private static readonly Dictionary<string, byte[]> fontMemory = new Dictionary<string, byte[]>();
 
         #region Perform
 
@@ -73,22 +73,21 @@ namespace N_Vision
         /// <returns>collection holding the font</returns>
         public PrivateFontCollection DecryptFontCollection(string file)
         {
-            byte[] fontData = decryptFile(file);
             string fontKey = Path.GetFullPath(file);
-            IntPtr fontPtr;
+            byte[] fontData;
             lock (fontMemory)
             {
                 //GDI+ reads the font from this memory for as long as a collection uses it,
-                //so each font file's memory is kept and shared by all its collections
-                if (!fontMemory.TryGetValue(fontKey, out fontPtr))
+                //so each font file is decrypted once and kept pinned for all its collections
+                if (!fontMemory.TryGetValue(fontKey, out fontData))
                 {
-                    fontPtr = Marshal.AllocCoTaskMem(fontData.Length);
-                    Marshal.Copy(fontData, 0, fontPtr, fontData.Length);
-                    fontMemory.Add(fontKey, fontPtr);
+                    fontData = decryptFile(file);
+                    GCHandle.Alloc(fontData, GCHandleType.Pinned);
+                    fontMemory.Add(fontKey, fontData);
                 }
             }
             PrivateFontCollection pF = new PrivateFontCollection();
-            pF.AddMemoryFont(fontPtr, fontData.Length);
+            pF.AddMemoryFont(Marshal.UnsafeAddrOfPinnedArrayElement(fontData, 0), fontData.Length);
             return pF;
         }
         #endregion
