@@ -15,13 +15,13 @@ namespace N_Vision.Tests
     {
         static int HistoryCount(Ui ui)
         {
-            return ui.Control<ListView>("listViewHistory").Items.Count;
+            return ui.Get<ListView>("listViewHistory").Items.Count;
         }
 
         static Ui Generated()
         {
             Ui ui = new Ui();
-            ui.Control<Button>("buttonGenerate").PerformClick();
+            ui.Get<Button>("buttonGenerate").PerformClick();
             ui.WaitRender();
             return ui;
         }
@@ -38,7 +38,7 @@ namespace N_Vision.Tests
                 b.Save(file, ImageFormat.Png);
             }
             ui.Then(Ui.OpenFile(file));
-            ui.Control<Button>("btnImage").PerformClick();
+            ui.Get<Button>("btnImage").PerformClick();
         }
 
         [Fact]
@@ -62,8 +62,8 @@ namespace N_Vision.Tests
             {
                 LoadPicture(ui);
                 Assert.False(ui.Get<bool>("mixImage"));
-                Assert.True(ui.Control<CheckBox>("checkBoxDuplicateImage").Enabled);
-                Assert.Equal(new Size(800, 600), ui.Control<PictureBox>("pictureBoxMain").Image.Size);
+                Assert.True(ui.Get<CheckBox>("checkBoxDuplicateImage").Enabled);
+                Assert.Equal(new Size(800, 600), ui.Get<PictureBox>("pictureBoxMain").Image.Size);
 
                 ui.Then(Ui.OpenFile(notImage)).ThenClick("OK");
                 ui.Get<ToolStripMenuItem>("importToolStripMenuItem").PerformClick();
@@ -77,11 +77,11 @@ namespace N_Vision.Tests
             using (Ui ui = new Ui())
             {
                 LoadPicture(ui);
-                ui.Control<CheckBox>("checkBoxDuplicateImage").Checked = true;
-                ui.Control<Button>("buttonClearImage").PerformClick();
+                ui.Get<CheckBox>("checkBoxDuplicateImage").Checked = true;
+                ui.Get<Button>("buttonClearImage").PerformClick();
                 Assert.True(ui.Get<bool>("mixImage"));
-                Assert.Null(ui.Control<PictureBox>("pictureBoxMain").Image);
-                Assert.False(ui.Control<CheckBox>("checkBoxDuplicateImage").Enabled);
+                Assert.Null(ui.Get<PictureBox>("pictureBoxMain").Image);
+                Assert.False(ui.Get<CheckBox>("checkBoxDuplicateImage").Enabled);
                 Assert.False(ui.Get<bool>("duplicateImage"));
             }
         }
@@ -92,8 +92,8 @@ namespace N_Vision.Tests
             using (Ui ui = new Ui())
             {
                 LoadPicture(ui);
-                ui.Control<CheckBox>("checkBoxDuplicateImage").Checked = true;
-                ui.Control<Button>("buttonGenerate").PerformClick();
+                ui.Get<CheckBox>("checkBoxDuplicateImage").Checked = true;
+                ui.Get<Button>("buttonGenerate").PerformClick();
                 ui.WaitRender();
                 // a plain layer: normal blend, no tint, zoom or brightness change, texts and decor kept clear
                 ui.Set("blendOps", 0); ui.Set("tint", 0); ui.Set("recSelection", 0); ui.Set("userImageBrightness", 100);
@@ -102,7 +102,7 @@ namespace N_Vision.Tests
                 {
                     ui.Set(text + "LocationW", 600f); ui.Set(text + "LocationH", 0f);
                 }
-                ui.Control<Button>("buttonUpdatetext").PerformClick();
+                ui.Get<Button>("buttonUpdatetext").PerformClick();
                 ui.WaitRender();
                 Bitmap shown = (Bitmap)ui.Get<Image>("displayImage");
                 // each tile is 200 wide: red in its left half, blue in its right half
@@ -122,10 +122,10 @@ namespace N_Vision.Tests
             {
                 using (Ui ui = new Ui())
                 {
-                    ComboBox list = ui.Control<ComboBox>("comboBoxModules");
+                    ComboBox list = ui.Get<ComboBox>("comboBoxModules");
                     Assert.Equal(new[] { "Default", "Second" }, list.Items.Cast<string>().OrderBy(n => n));
                     list.SelectedItem = "Second";
-                    ui.Control<Button>("buttonGenerate").PerformClick();
+                    ui.Get<Button>("buttonGenerate").PerformClick();
                     ui.WaitRender();
                     Assert.EndsWith("\\Modules\\Second\\", ui.Get<History>("hS").historyItems[0, 1]);
                     Assert.StartsWith("Render Complete!", ui.Get<StatusStrip>("statusStrip").Items[0].Text);
@@ -144,7 +144,7 @@ namespace N_Vision.Tests
             {
                 ui.Get<ToolStripMenuItem>("x768ToolStripMenuItem").PerformClick();
                 ui.WaitRender();
-                Assert.Equal(new Size(1024, 768), ui.Control<Panel>("panelImage").Size);
+                Assert.Equal(new Size(1024, 768), ui.Get<Panel>("panelImage").Size);
                 Assert.Equal(new[] { false, true, false }, new[] { "x600", "x768", "x1024" }.Select(n => ui.Get<ToolStripMenuItem>(n + "ToolStripMenuItem").Checked));
                 Assert.Equal(new Size(1024, 768), ui.Get<Image>("displayImage").Size);
                 Assert.Equal(2, HistoryCount(ui));
@@ -156,7 +156,7 @@ namespace N_Vision.Tests
         {
             using (Ui ui = Generated())
             {
-                ui.Control<ComboBox>("comboBoxHeadlineTextSize").SelectedItem = "60";
+                ui.Get<ComboBox>("comboBoxHeadlineTextSize").SelectedItem = "60";
                 ui.WaitRender();
                 Assert.Equal(60f, ui.Get<float>("headerFontSize"));
                 Assert.Equal(2, HistoryCount(ui));
@@ -171,10 +171,10 @@ namespace N_Vision.Tests
             {
                 ui.Get<ColorDialog>("colorDialog").Color = Color.FromArgb(0, 255, 0);
                 ui.ThenClick("OK");
-                ui.Control<Button>("buttonSubTextColor").PerformClick();
+                ui.Get<Button>("buttonSubTextColor").PerformClick();
                 ui.WaitRender();
                 Assert.Equal(Color.FromArgb(0, 255, 0).ToArgb(), ui.Get<Color>("subFontColor").ToArgb());
-                Assert.Equal(Color.FromArgb(0, 255, 0).ToArgb(), ui.Control<Label>("labelSubTextColor").BackColor.ToArgb());
+                Assert.Equal(Color.FromArgb(0, 255, 0).ToArgb(), ui.Get<Label>("labelSubTextColor").BackColor.ToArgb());
                 Assert.Equal(2, HistoryCount(ui));
             }
         }
@@ -185,8 +185,8 @@ namespace N_Vision.Tests
             using (Ui ui = Generated())
             {
                 float headerX = ui.Get<float>("headerLocationW");
-                ui.Control<TextBox>("textBoxHead").Text = "Edited";
-                ui.Control<Button>("buttonUpdatetext").PerformClick();
+                ui.Get<TextBox>("textBoxHead").Text = "Edited";
+                ui.Get<Button>("buttonUpdatetext").PerformClick();
                 ui.WaitRender();
                 Assert.Equal("Edited", ui.Get<string>("headerText"));
                 Assert.Equal(headerX, ui.Get<float>("headerLocationW"));
@@ -201,8 +201,8 @@ namespace N_Vision.Tests
             {
                 ui.Set("subLocationW", 100f);
                 ui.Set("subLocationH", 120f);
-                ui.Control<Button>("buttonSubTextPosition").PerformClick();
-                Panel handle = ui.Control<Panel>("panelRepositionText");
+                ui.Get<Button>("buttonSubTextPosition").PerformClick();
+                Panel handle = ui.Get<Panel>("panelRepositionText");
                 Assert.True(handle.Visible);
                 ui.Call("panelRepositionText_MouseDown", handle, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
                 ui.Call("panelRepositionText_MouseMove", handle, new MouseEventArgs(MouseButtons.Left, 0, 35, -15, 0));
@@ -222,16 +222,16 @@ namespace N_Vision.Tests
                 for (int i = 1; i <= 11; i++)
                 {
                     if (i == 11) Ui.Pump(1100);
-                    ui.Control<TextBox>("textBoxHead").Text = "H" + i;
-                    ui.Control<Button>("buttonGenerate").PerformClick();
+                    ui.Get<TextBox>("textBoxHead").Text = "H" + i;
+                    ui.Get<Button>("buttonGenerate").PerformClick();
                     ui.WaitRender();
                 }
-                ListView list = ui.Control<ListView>("listViewHistory");
+                ListView list = ui.Get<ListView>("listViewHistory");
                 Assert.Equal(10, list.Items.Count);
                 Assert.Equal(Enumerable.Range(0, 10).Select(n => n.ToString()), list.Items.Cast<ListViewItem>().Select(item => item.SubItems[1].Text).OrderBy(n => int.Parse(n)));
                 Assert.Equal("0", list.Items[0].SubItems[1].Text);
 
-                ui.Control<TabControl>("tabControl").SelectedIndex = 1;
+                ui.Get<TabControl>("tabControl").SelectedIndex = 1;
                 // the switch re-renders into slot 1, so slot 2 still holds the third render at 800 x 600
                 ui.Get<ToolStripMenuItem>("x1024ToolStripMenuItem").PerformClick();
                 ui.WaitRender();
@@ -242,7 +242,7 @@ namespace N_Vision.Tests
                 Assert.Equal("H3", ui.Get<string>("headerText"));
                 Assert.Equal(ui.Get<History>("hS").historyItems[2, 8], ui.Get<float>("headerFontSize").ToString());
                 Assert.StartsWith("N-Vision history resolution conflict...|", ui.Seen.Single());
-                Assert.Equal(new Size(800, 600), ui.Control<Panel>("panelImage").Size);
+                Assert.Equal(new Size(800, 600), ui.Get<Panel>("panelImage").Size);
                 Assert.Equal(10, list.Items.Count);
                 Assert.Equal("H11", ui.Get<History>("hS").historyItems[0, 21]);
             }

@@ -17,9 +17,9 @@ namespace N_Vision.Tests
             using (Ui ui = new Ui())
             {
                 Assert.Equal("N-Vision - TRIAL MODE", ui.Main.Text);
-                Assert.Equal(new object[] { "Default" }, ui.Control<ComboBox>("comboBoxModules").Items.Cast<object>());
+                Assert.Equal(new object[] { "Default" }, ui.Get<ComboBox>("comboBoxModules").Items.Cast<object>());
                 Assert.EndsWith("\\Modules\\Default\\", ui.Get<string>("curModuleLocation"));
-                Assert.Equal(new System.Drawing.Size(800, 600), ui.Control<Panel>("panelImage").Size);
+                Assert.Equal(new System.Drawing.Size(800, 600), ui.Get<Panel>("panelImage").Size);
                 Assert.NotNull(ui.Get<System.Drawing.Image>("displayImage"));
                 Assert.Empty(ui.Seen);
             }

@@ -112,24 +112,13 @@ namespace N_Vision.Tests
             return Main.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Main, args);
         }
 
-        /// <summary>Calls a handler, then pumps until the render it started has ended.</summary>
-        public void Render(string handler)
-        {
-            Call(handler, Main, EventArgs.Empty);
-            WaitRender();
-        }
-
+        /// <summary>Pumps until the render a handler started has ended.</summary>
         public void WaitRender()
         {
             var worker = Get<System.ComponentModel.BackgroundWorker>("backgroundWorkerProcess");
             DateTime end = DateTime.Now.AddSeconds(30);
             do Pump(50); while (worker.IsBusy && DateTime.Now < end);
             Pump(100);
-        }
-
-        public T Control<T>(string field) where T : Control
-        {
-            return Get<T>(field);
         }
 
         /// <summary>Pumps messages for the given time.</summary>
