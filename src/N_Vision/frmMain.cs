@@ -271,8 +271,6 @@ namespace N_Vision
                     Graphics g = e.Graphics;
                     g.Clear(Color.Black);
                     g.DrawImage(displayImage, 0, 0, panelImage.Width, panelImage.Height);
-                    g.Dispose();
-                    g = null;
                 }
             }
             catch (Exception ex)

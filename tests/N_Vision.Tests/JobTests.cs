@@ -204,6 +204,7 @@ namespace N_Vision.Tests
                 ui.Get<Button>("buttonSubTextPosition").PerformClick();
                 Panel handle = ui.Get<Panel>("panelRepositionText");
                 Assert.True(handle.Visible);
+                Ui.Pump(300);
                 ui.Call("panelRepositionText_MouseDown", handle, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
                 ui.Call("panelRepositionText_MouseMove", handle, new MouseEventArgs(MouseButtons.Left, 0, 35, -15, 0));
                 ui.Call("panelRepositionText_MouseUp", handle, new MouseEventArgs(MouseButtons.Left, 1, 35, -15, 0));
