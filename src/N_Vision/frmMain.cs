@@ -227,9 +227,13 @@ namespace N_Vision
                     // existing item instead of adding one, so the list never grows past 10.
                     imagelist.ImageSize = new Size(115, 80);
                     imagelist.Images[hS.availableHistorySlot] = thumbNail;
-                    listViewHistory.Items[hS.availableHistorySlot].Text = DateTime.Now.ToString();
-                    listViewHistory.Items[hS.availableHistorySlot].SubItems[1].Text = hS.availableHistorySlot.ToString();
-                    listViewHistory.Items[hS.availableHistorySlot].ImageIndex = hS.availableHistorySlot;
+                    foreach (ListViewItem slotItem in listViewHistory.Items)
+                    {
+                        if (slotItem.SubItems[1].Text != hS.availableHistorySlot.ToString()) continue;
+                        slotItem.Text = DateTime.Now.ToString();
+                        slotItem.SubItems[1].Text = hS.availableHistorySlot.ToString();
+                        slotItem.ImageIndex = hS.availableHistorySlot;
+                    }
                 }
                 
 

@@ -220,9 +220,13 @@ namespace N_Vision.Tests
         {
             using (Ui ui = new Ui())
             {
+                // Mono's ListView sorts only once its handle exists
+                ui.Get<TabControl>("tabControl").SelectedIndex = 1;
+                Ui.Pump(200);
+                ui.Get<TabControl>("tabControl").SelectedIndex = 0;
                 for (int i = 1; i <= 11; i++)
                 {
-                    if (i == 11) Ui.Pump(1100);
+                    if (i >= 10) Ui.Pump(1100);
                     ui.Get<TextBox>("textBoxHead").Text = "H" + i;
                     ui.Get<Button>("buttonGenerate").PerformClick();
                     ui.WaitRender();
