@@ -201,6 +201,8 @@ namespace N_Vision.Tests
             {
                 ui.Set("subLocationW", 100f);
                 ui.Set("subLocationH", 120f);
+                // libgdiplus can measure private-font text hundreds of thousands of pixels high, and Mono cannot paint such a handle
+                ui.Set("recSub", new Rectangle(0, 0, 200, 30));
                 ui.Get<Button>("buttonSubTextPosition").PerformClick();
                 Panel handle = ui.Get<Panel>("panelRepositionText");
                 Assert.True(handle.Visible);
