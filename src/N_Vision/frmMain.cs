@@ -185,6 +185,11 @@ namespace N_Vision
         /// </summary>
         bool setHistoryback;
         /// <summary>
+        /// Set when a change asks for a render while one is still running. RunWorkerCompleted then
+        /// starts the render again, so the change is drawn once the running render has ended.
+        /// </summary>
+        bool renderAgain;
+        /// <summary>
         /// Text shown in the About box: the licensed name, or the trial notice.
         /// </summary>
         string licTo;
@@ -512,7 +517,7 @@ namespace N_Vision
 
                 if (historyChangeInProcess == false & curImage!=null)
                 {
-                    if (backgroundWorkerProcess.IsBusy) backgroundWorkerProcess.CancelAsync();
+                    if (backgroundWorkerProcess.IsBusy) { renderAgain = true; return; }
                     backgroundWorkerProcess.RunWorkerAsync();
                 }
 				else 
@@ -833,7 +838,7 @@ namespace N_Vision
                     headerFontColor = colorDialog.Color;
                     labelHeadTextColor.BackColor = colorDialog.Color;
 
-                    if (backgroundWorkerProcess.IsBusy) backgroundWorkerProcess.CancelAsync();
+                    if (backgroundWorkerProcess.IsBusy) { renderAgain = true; return; }
                     backgroundWorkerProcess.RunWorkerAsync();
                 }
             }
@@ -851,7 +856,7 @@ namespace N_Vision
                 {
                     subFontColor = colorDialog.Color;
                     labelSubTextColor.BackColor = colorDialog.Color;
-                    if (backgroundWorkerProcess.IsBusy) backgroundWorkerProcess.CancelAsync();
+                    if (backgroundWorkerProcess.IsBusy) { renderAgain = true; return; }
                     backgroundWorkerProcess.RunWorkerAsync();
                 }
             }
@@ -869,7 +874,7 @@ namespace N_Vision
                 {
                     bodyFontColor = colorDialog.Color;
                     labelBodyTextColor.BackColor = colorDialog.Color;
-                    if (backgroundWorkerProcess.IsBusy) backgroundWorkerProcess.CancelAsync();
+                    if (backgroundWorkerProcess.IsBusy) { renderAgain = true; return; }
                     backgroundWorkerProcess.RunWorkerAsync();
                 }
             }
@@ -1126,21 +1131,21 @@ namespace N_Vision
                         headerLocationW = panelRepositionText.Location.X;
                         headerLocationH = panelRepositionText.Location.Y;
                         panelRepositionText.Visible = false;
-                        if (backgroundWorkerProcess.IsBusy) backgroundWorkerProcess.CancelAsync();
+                        if (backgroundWorkerProcess.IsBusy) { renderAgain = true; return; }
                         backgroundWorkerProcess.RunWorkerAsync();
                         break;
                     case 2:
                         subLocationW = panelRepositionText.Location.X;
                         subLocationH = panelRepositionText.Location.Y;
                         panelRepositionText.Visible = false;
-                        if (backgroundWorkerProcess.IsBusy) backgroundWorkerProcess.CancelAsync();
+                        if (backgroundWorkerProcess.IsBusy) { renderAgain = true; return; }
                         backgroundWorkerProcess.RunWorkerAsync();
                         break;
                     case 3:
                         bodyLocationW = panelRepositionText.Location.X;
                         bodyLocationH = panelRepositionText.Location.Y;
                         panelRepositionText.Visible = false;
-                        if (backgroundWorkerProcess.IsBusy) backgroundWorkerProcess.CancelAsync();
+                        if (backgroundWorkerProcess.IsBusy) { renderAgain = true; return; }
                         backgroundWorkerProcess.RunWorkerAsync();
                         break;
                     default:
@@ -1210,7 +1215,7 @@ namespace N_Vision
                 subText = textBoxSub.Text;
                 bodyText = textBoxBody.Text;
 
-                if (backgroundWorkerProcess.IsBusy) backgroundWorkerProcess.CancelAsync();
+                if (backgroundWorkerProcess.IsBusy) { renderAgain = true; return; }
                 backgroundWorkerProcess.RunWorkerAsync();
             }
             catch (Exception ex)
@@ -1468,6 +1473,7 @@ namespace N_Vision
         /// <summary>
         /// Shows any render exception in a box and appends it to the status text. After a recall
         /// render it clears both recall flags, so the next render is recorded in history again.
+        /// A render asked for while this one ran is started now.
         /// </summary>
         private void backgroundWorkerProcess_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
@@ -1480,6 +1486,11 @@ namespace N_Vision
             {
                 setHistoryback =  false;
                 historyChangeInProcess = false;
+            }
+            if (renderAgain == true)
+            {
+                renderAgain = false;
+                backgroundWorkerProcess.RunWorkerAsync();
             }
         }
 
@@ -1498,7 +1509,7 @@ namespace N_Vision
                     // The size is stored before this check, so a size picked before the first
                     // render is still used by the first Generate.
                     if (hS.historyItems.GetValue(0, 0) == null) return;
-                    if (backgroundWorkerProcess.IsBusy) backgroundWorkerProcess.CancelAsync();
+                    if (backgroundWorkerProcess.IsBusy) { renderAgain = true; return; }
                     backgroundWorkerProcess.RunWorkerAsync();
                 }
             }
@@ -1519,7 +1530,7 @@ namespace N_Vision
                 {
                     this.subFontSize = Convert.ToSingle(comboBoxSubTextSize.SelectedItem.ToString());
                     if (hS.historyItems.GetValue(0, 0) == null) return;
-                    if (backgroundWorkerProcess.IsBusy) backgroundWorkerProcess.CancelAsync();
+                    if (backgroundWorkerProcess.IsBusy) { renderAgain = true; return; }
                     backgroundWorkerProcess.RunWorkerAsync();
                 }
             }
@@ -1540,7 +1551,7 @@ namespace N_Vision
                 {
                     this.bodyFontSize = Convert.ToSingle(comboBoxBodyTextSize.SelectedItem.ToString());
                     if (hS.historyItems.GetValue(0, 0) == null) return;
-                    if (backgroundWorkerProcess.IsBusy) backgroundWorkerProcess.CancelAsync();
+                    if (backgroundWorkerProcess.IsBusy) { renderAgain = true; return; }
                     backgroundWorkerProcess.RunWorkerAsync();
                 }
             }

@@ -191,6 +191,15 @@ namespace N_Vision.Tests
                 Assert.Equal("Edited", ui.Get<string>("headerText"));
                 Assert.Equal(headerX, ui.Get<float>("headerLocationW"));
                 Assert.Equal("Edited", ui.Get<History>("hS").historyItems[1, 21]);
+
+                // applied while a render is still running: drawn once that render has ended
+                ui.Get<Button>("buttonGenerate").PerformClick();
+                ui.Get<TextBox>("textBoxHead").Text = "While busy";
+                ui.Get<Button>("buttonUpdatetext").PerformClick();
+                ui.WaitRender();
+                Assert.Empty(ui.Seen);
+                Assert.Equal(4, HistoryCount(ui));
+                Assert.Equal("While busy", ui.Get<History>("hS").historyItems[3, 21]);
             }
         }
 
