@@ -1045,6 +1045,8 @@ namespace N_Vision
             }
             catch (Exception ex)
             {
+                // No recall render runs after a failed recall, so the next render is recorded again.
+                historyChangeInProcess = false;
                 MessageBox.Show(ex.Message, "N-Vision Returning History Error:", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

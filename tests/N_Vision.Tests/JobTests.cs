@@ -27,7 +27,7 @@ namespace N_Vision.Tests
         }
 
         /// <summary>Loads a 400 x 300 picture, red in its left half and blue in its right, with "Load Image".</summary>
-        static void LoadPicture(Ui ui)
+        static string LoadPicture(Ui ui)
         {
             string file = Path.Combine(Path.GetTempPath(), "nv-picture.png");
             using (Bitmap b = new Bitmap(400, 300))
@@ -39,6 +39,7 @@ namespace N_Vision.Tests
             }
             ui.Then(Ui.OpenFile(file));
             ui.Get<Button>("btnImage").PerformClick();
+            return file;
         }
 
         [Fact]
@@ -261,6 +262,20 @@ namespace N_Vision.Tests
                 Assert.Equal(new Size(800, 600), ui.Get<Panel>("panelImage").Size);
                 Assert.Equal(10, list.Items.Count);
                 Assert.Equal("H11", ui.Get<History>("hS").historyItems[0, 21]);
+
+                // a recall whose picture is gone shows the error, and the next render is recorded again
+                ui.Get<TabControl>("tabControl").SelectedIndex = 0;
+                File.Delete(LoadPicture(ui));
+                ui.Get<Button>("buttonGenerate").PerformClick();
+                ui.WaitRender();
+                list.Items.Cast<ListViewItem>().Single(item => item.SubItems[1].Text == "2").Selected = true;
+                ui.Call("listViewHistory_Click", list, EventArgs.Empty);
+                Ui.Pump(300);
+                Assert.StartsWith("N-Vision Returning History Error:|", ui.Seen.Last());
+                ui.Get<TextBox>("textBoxHead").Text = "H13";
+                ui.Get<Button>("buttonGenerate").PerformClick();
+                ui.WaitRender();
+                Assert.Equal("H13", ui.Get<History>("hS").historyItems[3, 21]);
             }
         }
 
