@@ -86,8 +86,8 @@ namespace N_Vision
         string bodyText = "Revolutionary\r\n\r\nCreative\r\n\r\nSimple and effective\r\n\r\nYour text here *********\r\n";
         /// <summary>
         /// Image that panelImage_Paint stretches over the panel and printDocument_PrintPage prints.
-        /// It starts as the splash file loaded in frmMain_Load, and every render resizes it to the
-        /// panel and redraws it.
+        /// It starts as the splash file loaded in frmMain_Load, and every render replaces it, on the
+        /// UI thread, with a new image of the panel's size.
         /// </summary>
         Image displayImage;
         /// <summary>
@@ -1379,7 +1379,7 @@ namespace N_Vision
         /// <summary>
         /// Builds the image off the UI thread and reports progress in steps of 10. It returns at
         /// once with no image. Otherwise it paints all layers into a new panel-sized bitmap, copies
-        /// the text bounds from iL for the reposition handles, redraws displayImage from the
+        /// the text bounds from iL for the reposition handles, draws a new display image from the
         /// bitmap, makes a 115 by 80 thumbnail and, unless a recall is running, records history on
         /// the UI thread.
         /// </summary>
@@ -1419,24 +1419,25 @@ namespace N_Vision
             backgroundWorkerProcess.ReportProgress(70);
             // The watermark goes on last so it lies over all text.
             if (LicensedBool == false) iL.paintWatermark(graph, panelImage.Width, panelImage.Height);
-            // displayImage is resized to the current panel size before it is redrawn, so a change
-            // of resolution also changes the displayed and printed image size.
-            displayImage = iL.resizeImage(displayImage, sz);
+            // The new display image has the current panel size, so a change of resolution also
+            // changes the displayed and printed image size. The UI thread paints and prints
+            // displayImage, so it is only swapped in there, once the new image is drawn.
+            Image renderedImage = new Bitmap(panelImage.Width, panelImage.Height);
             // Read only after the text paint calls, so the bounds belong to this render.
             recHeader = iL.headerRectangle;
             recSub = iL.subRectangle;
             recBody = iL.bodyRectangle;
             backgroundWorkerProcess.ReportProgress(80);
-            // The Graphics variable now points at displayImage; the bitmap's own Graphics is not
-            // disposed before this reassignment.
-            graph = Graphics.FromImage(displayImage);
+            // The bitmap's own Graphics is disposed before the variable points at the new image.
+            graph.Dispose();
+            graph = Graphics.FromImage(renderedImage);
             graph.Clear(Color.Black);
             graph.DrawImage(bmp, 0, 0, panelImage.Width, panelImage.Height);
             sz.Height = 80;
             sz.Width = 115;
             // The thumbnail must exist before insertHistory runs, because insertHistory stores
             // this field.
-            thumbNail = new Bitmap(iL.resizeImage(bmp, sz));
+            thumbNail = (Bitmap)iL.resizeImage(bmp, sz);
             backgroundWorkerProcess.ReportProgress(95);
             if (historyChangeInProcess == false)
             {
@@ -1449,6 +1450,11 @@ namespace N_Vision
             bmp = null;
             graph.Dispose();
             graph = null;
+            Invoke((MethodInvoker)delegate
+            {
+                if (displayImage != null) displayImage.Dispose();
+                displayImage = renderedImage;
+            });
             panelImage.Invalidate();
             // renderEnd is set before the final report so the 100 percent handler can compute the
             // elapsed time.
