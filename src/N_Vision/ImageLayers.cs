@@ -47,11 +47,15 @@ namespace N_Vision
                 if (userImage)
                 {
                     mixer = new MixImage();
-                    paintImage = new Bitmap(eC.DecryptImage(modulePath), panelWidth, panelHeight);
+                    decImg = eC.DecryptImage(modulePath);
+                    paintImage = new Bitmap(decImg, panelWidth, panelHeight);
+                    decImg.Dispose();
                     mainSize = new Size(panelWidth, panelHeight);
                     if (recSelection != 0)
                     {
-                        paintImage = zoomImage(paintImage, recSelection);
+                        Bitmap zoomedImage = zoomImage(paintImage, recSelection);
+                        paintImage.Dispose();
+                        paintImage = zoomedImage;
                     }
 
                     //Load User image
@@ -65,7 +69,10 @@ namespace N_Vision
                         userImg = uImage;
                     }
                     
-                    userImg = resizeImage(userImg, mainSize);
+                    Image sizedImg = resizeImage(userImg, mainSize);
+                    //the tiled copy is this method's own; uImage stays with the caller
+                    if (duplicate) userImg.Dispose();
+                    userImg = sizedImg;
 
                     mixer.AdjustBrightness(userImg, (userImageBrightness - 100) / 100.0f);
                     mixer.AdjustBrightness(paintImage, (brightness - 100) / 100.0f);
@@ -499,8 +506,9 @@ namespace N_Vision
                 }
               
                 Bitmap bmZoom = bmp.Clone(rcZoom, bmp.PixelFormat);
-                bmZoom = (Bitmap)resizeImage(bmZoom, bmp.Size);
-                return bmZoom;
+                Image zoomedImage = resizeImage(bmZoom, bmp.Size);
+                bmZoom.Dispose();
+                return (Bitmap)zoomedImage;
             }
             catch (Exception exErr)
             {
