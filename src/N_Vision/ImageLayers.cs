@@ -210,8 +210,7 @@ namespace N_Vision
             try
             {
                 //load font 
-                PrivateFontCollection pF = new PrivateFontCollection();
-                pF = eC.DecryptFontCollection(modulePath);
+                PrivateFontCollection pF = eC.DecryptFontCollection(modulePath);
                 Font headerFont = new Font(pF.Families[0], textSize);
 
                 //make brush
@@ -270,8 +269,7 @@ namespace N_Vision
             try
             {
                 //load font
-                PrivateFontCollection pF = new PrivateFontCollection();
-                pF = eC.DecryptFontCollection(modulePath);
+                PrivateFontCollection pF = eC.DecryptFontCollection(modulePath);
                 Font subFont = new Font(pF.Families[0], textSize);
                 SizeF s;
 
@@ -322,8 +320,7 @@ namespace N_Vision
         {
             try
             {
-                PrivateFontCollection pF = new PrivateFontCollection();
-                pF = eC.DecryptFontCollection(modulePath);
+                PrivateFontCollection pF = eC.DecryptFontCollection(modulePath);
                 Font bodyFont = new Font(pF.Families[0], textSize);
                 SizeF s;
 
