@@ -65,7 +65,8 @@ namespace N_Vision
                         tempVerNum = node["version"].InnerText;
                     }
 
-                    if (tempVerNum != Application.ProductVersion)
+                    //only a published version newer than this one is an update
+                    if (tempVerNum != "" && new Version(tempVerNum) > new Version(Application.ProductVersion))
                     {
                         needToUpdate = true;
                     }

@@ -70,7 +70,7 @@ namespace N_Vision.Tests
                 {
                     File.WriteAllText(doc, "<assembly><version>" + Application.ProductVersion + "</version></assembly>");
                     Assert.False((bool)check.Invoke(null, null));
-                    File.WriteAllText(doc, "<assembly><version>0.9.0.0</version></assembly>");
+                    File.WriteAllText(doc, "<assembly><version>1.0.1.0</version></assembly>");
                     Assert.True((bool)check.Invoke(null, null));
                     Assert.Empty(ui.Seen);
                 }
