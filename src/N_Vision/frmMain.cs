@@ -302,7 +302,7 @@ namespace N_Vision
         private void loadImage()
         {
             OpenFileDialog ofd = new OpenFileDialog();
-            ofd.Filter = "All Image files|*.vmo;*.bmp;*.gif;*.jpg;*.png;*.emf;,*.wmf|Bitmap Files(*.bmp;*.gif;*.jpg;*.png)" +
+            ofd.Filter = "All Image files|*.vmo;*.bmp;*.gif;*.jpg;*.png;*.emf;*.wmf|Bitmap Files(*.bmp;*.gif;*.jpg;*.png)" +
                          "|*.bmp;*.gif;*.jpg;*.png|Meta Files(*.emf;*.wmf;*.png)|*.emf;*.wmf;*.png";
             ofd.Title = "N-Vision Load Image: Import Image File";
             ofd.ShowHelp = false;
@@ -316,8 +316,9 @@ namespace N_Vision
                 checkBoxDuplicateImage.Enabled = true;
                 try
                 {
-                    curImage = Image.FromFile(curFileName);
-                    curImage = iL.resizeImage(curImage, new Size(800, 600));
+                    Image fileImage = Image.FromFile(curFileName);
+                    curImage = iL.resizeImage(fileImage, new Size(800, 600));
+                    fileImage.Dispose();
                     pictureBoxMain.SizeMode = PictureBoxSizeMode.StretchImage;
                     pictureBoxMain.Image = curImage;
                 }
@@ -668,7 +669,7 @@ namespace N_Vision
 
                 //Not controllable by user
                 decorLocationH = RandomNumber(0, panelImage.Height);
-                decorLocationW = RandomNumber(0, panelImage.Height);
+                decorLocationW = RandomNumber(0, panelImage.Width);
                 // Values above 6 collapse to 0, so 25 of the 31 outcomes give 0 and each of 1 to 6
                 // has a 1-in-31 chance.
                 tint = RandomNumber(0, 30);
@@ -717,7 +718,7 @@ namespace N_Vision
             try
             {
                 Array colors = Enum.GetValues(typeof(KnownColor));
-                return Color.FromKnownColor((KnownColor)colors.GetValue(RandomNumber(0, colors.Length)));
+                return Color.FromKnownColor((KnownColor)colors.GetValue(RandomNumber(0, colors.Length - 1)));
             }
             catch (Exception ex)
             {
@@ -989,8 +990,9 @@ namespace N_Vision
                 // duplicate option are cleared.
                 if (mixImage == false)
                 {
-                    curImage = Image.FromFile(curFileName);
-                    curImage = iL.resizeImage(curImage, new Size(800, 600));
+                    Image fileImage = Image.FromFile(curFileName);
+                    curImage = iL.resizeImage(fileImage, new Size(800, 600));
+                    fileImage.Dispose();
                     pictureBoxMain.Image = curImage;
                     checkBoxDuplicateImage.Enabled = true;
 
