@@ -3,7 +3,7 @@
  * fields, which come from random draws in buttonGenerate_Click, from user edits or from a recalled
  * history row, and each change starts backgroundWorkerProcess. backgroundWorkerProcess_DoWork
  * passes those fields to iL's paint calls in a fixed order: base, decor, headline, subline, body,
- * then the watermark when unlicensed. It then copies the result into displayImage and, through
+ * then the watermark when unlicensed. It then copies the result into a new displayImage and, through
  * Invoke, records the settings and a thumbnail with insertHistory. panelImage_Paint, export and
  * printing all read displayImage or the panel. The historyChangeInProcess and setHistoryback flags
  * keep a recalled render from being recorded again, and the worker's completion clears them.
