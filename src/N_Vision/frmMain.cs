@@ -1424,7 +1424,7 @@ namespace N_Vision
             // The new display image has the current panel size, so a change of resolution also
             // changes the displayed and printed image size. The UI thread paints and prints
             // displayImage, so it is only swapped in there, once the new image is drawn.
-            Image renderedImage = new Bitmap(panelImage.Width, panelImage.Height);
+            Image renderedImage = new Bitmap(sz.Width, sz.Height);
             // Read only after the text paint calls, so the bounds belong to this render.
             recHeader = iL.headerRectangle;
             recSub = iL.subRectangle;
