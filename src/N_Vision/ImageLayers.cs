@@ -79,8 +79,7 @@ namespace N_Vision
                     mixer.BlendImages(paintImage, 0, 0, paintImage.Width, paintImage.Height, userImg, 0, 0, (MixImage.BlendOperation)blendOp);
                     if (tint != 0)
                     {
-                        int tintColor = tint;
-                        switch (tintColor)
+                        switch (tint)
                         {
                             case 1:
                                 mixer.setColors(paintImage, 0, -255, -255);
@@ -226,7 +225,7 @@ namespace N_Vision
                     StringFormat strFormat = new StringFormat();
                     strFormat.FormatFlags = StringFormatFlags.DirectionVertical;
                     g.DrawString(headerText, headerFont, sB, posW, posH, strFormat);
-                    s = new SizeF(g.MeasureString(headerText, headerFont, int.MaxValue, strFormat));
+                    s = g.MeasureString(headerText, headerFont, int.MaxValue, strFormat);
                     headerRectangle = new Rectangle((int)posW, (int)posH, (int)s.Width, (int)s.Height);
                     strFormat.Dispose();
                     strFormat = null;
@@ -234,7 +233,7 @@ namespace N_Vision
                 else
                 {
                     g.DrawString(headerText, headerFont, sB, posW, posH);
-                    s = new SizeF(g.MeasureString(headerText, headerFont, int.MaxValue));
+                    s = g.MeasureString(headerText, headerFont, int.MaxValue);
                     headerRectangle = new Rectangle((int)posW, (int)posH, (int)s.Width, (int)s.Height);
                 }
                 //dispose resources
@@ -280,14 +279,14 @@ namespace N_Vision
                     StringFormat strFormat = new StringFormat();
                     strFormat.FormatFlags = StringFormatFlags.DirectionVertical;
                     g.DrawString(subText, subFont, sB, posW, posH, strFormat);
-                    s = new SizeF(g.MeasureString(subText, subFont, int.MaxValue, strFormat));
+                    s = g.MeasureString(subText, subFont, int.MaxValue, strFormat);
                     subRectangle = new Rectangle((int)posW, (int)posH, (int)s.Width, (int)s.Height);
                     strFormat.Dispose();
                 }
                 else
                 {
                     g.DrawString(subText, subFont, sB, posW, posH);
-                    s = new SizeF(g.MeasureString(subText, subFont, int.MaxValue));
+                    s = g.MeasureString(subText, subFont, int.MaxValue);
                     subRectangle = new Rectangle((int)posW, (int)posH, (int)s.Width, (int)s.Height);
                 }
                 //dispose resources
@@ -331,14 +330,14 @@ namespace N_Vision
                     StringFormat strFormat = new StringFormat();
                     strFormat.FormatFlags = StringFormatFlags.DirectionVertical;
                     g.DrawString(bodyText, bodyFont, sB, posW, posH, strFormat);
-                    s = new SizeF(g.MeasureString(bodyText, bodyFont, int.MaxValue, strFormat));
+                    s = g.MeasureString(bodyText, bodyFont, int.MaxValue, strFormat);
                     bodyRectangle = new Rectangle((int)posW, (int)posH, (int)s.Width, (int)s.Height);
                     strFormat.Dispose();
                 }
                 else
                 {
                     g.DrawString(bodyText, bodyFont, sB, posW, posH);
-                    s = new SizeF(g.MeasureString(bodyText, bodyFont, int.MaxValue));
+                    s = g.MeasureString(bodyText, bodyFont, int.MaxValue);
                     bodyRectangle = new Rectangle((int)posW, (int)posH, (int)s.Width, (int)s.Height);
                 }
                 //dispose resources
@@ -404,7 +403,7 @@ namespace N_Vision
             int width = size.Width;
             int height = size.Height;
             Bitmap b = new Bitmap(width, height);
-            Graphics g = Graphics.FromImage((Image)b);
+            Graphics g = Graphics.FromImage(b);
             g.InterpolationMode = InterpolationMode.HighQualityBicubic;
             g.DrawImage(imgToResize, 0, 0, width, height);
             g.Dispose();
