@@ -228,15 +228,14 @@ namespace N_Vision
                 }
                 else
                 {
-                    // Full-list branch. It replaces the image, timestamp and slot text of the
-                    // existing item instead of adding one, so the list never grows past 10.
+                    // Full-list branch. It replaces the image and timestamp of the item that
+                    // holds the free slot instead of adding one, so the list never grows past 10.
                     imagelist.ImageSize = new Size(115, 80);
                     imagelist.Images[hS.availableHistorySlot] = thumbNail;
                     foreach (ListViewItem slotItem in listViewHistory.Items)
                     {
                         if (slotItem.SubItems[1].Text != hS.availableHistorySlot.ToString()) continue;
                         slotItem.Text = DateTime.Now.ToString();
-                        slotItem.SubItems[1].Text = hS.availableHistorySlot.ToString();
                         slotItem.ImageIndex = hS.availableHistorySlot;
                     }
                 }
@@ -1388,7 +1387,7 @@ namespace N_Vision
         private void backgroundWorkerProcess_DoWork(object sender, DoWorkEventArgs e)
         {
             renderStart = DateTime.Now;
-            backgroundWorkerProcess.ReportProgress(00);
+            backgroundWorkerProcess.ReportProgress(0);
             // Without a background there is nothing to compose; RunWorkerCompleted still runs and
             // clears any recall flags.
             if (curImage == null) return;
