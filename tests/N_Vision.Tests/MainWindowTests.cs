@@ -9,9 +9,9 @@ using Xunit;
 namespace N_Vision.Tests
 {
     /// <summary>
-    /// One test a job, each through the main window's own controls and handlers.
+    /// One test for each task a user does in the main window, each through its own controls and handlers.
     /// </summary>
-    public class JobTests
+    public class MainWindowTests
     {
         static int HistoryCount(Ui ui)
         {

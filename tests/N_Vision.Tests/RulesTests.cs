@@ -7,7 +7,7 @@ using Xunit;
 namespace N_Vision.Tests
 {
     /// <summary>
-    /// The rules the jobs rest on: the history ring, the history list's ordering and the random ranges.
+    /// The rules the main window's tasks rest on: the history ring, the history list's ordering and the random ranges.
     /// </summary>
     public class RulesTests
     {
